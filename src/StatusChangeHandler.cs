@@ -1,5 +1,3 @@
-using BELRALIO.GolfSensor.GolfSensorLocal;
-
 namespace BELRALIO.GolfSensor.GolfSensorLocal
 {
 	/// <summary>
